@@ -4,6 +4,11 @@ namespace Eclr.Pcos
     [System.Iec61131Lib.IODriver("eclrIoDrv_PN")]
     public class eclriodrv_pn : Eclr.DcgNonGeneric
     {
+        private byte[][] m_IBufs;   /* input image per input group */
+        private byte[][] m_OBufs;   /* output image per output group */
+        private byte[] m_IBuf;      /* current input image */
+        private byte[] m_OBuf;      /* current output image */
+
         /// <summary>
         /// Constructor
         /// </summary>
@@ -25,7 +30,8 @@ namespace Eclr.Pcos
         /// </summary>
         public void Init(System.Iec61131Lib.IOGroup[] zInputGroups, System.Iec61131Lib.IOGroup[] zOutputGroups)
         {
-
+            m_IBufs = System.Array.ConvertAll(zInputGroups, g => new byte[g.Size]);
+            m_OBufs = System.Array.ConvertAll(zOutputGroups, g => new byte[g.Size]);
         }
 
 
@@ -34,7 +40,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void Open()                   /* open engine */
         {
-
+            Profinet.Engine.Open();
         }
 
         /// <summary>
@@ -42,7 +48,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void Close()                  /* close engine */
         {
-
+            Profinet.Engine.Close();
         }
 
 
@@ -69,7 +75,8 @@ namespace Eclr.Pcos
         /// </summary>
         public void BeginReadAll()
         {
-
+            for (int i = 0; i < m_IBufs.Length; i++)
+                Profinet.Engine.ReadInput(i, m_IBufs[i]);
         }
 
 
@@ -78,7 +85,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void BeginReadGroup(int zIndex)
         {
-
+            m_IBuf = m_IBufs[zIndex];
         }
 
 
@@ -88,10 +95,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public sbyte ReadSByte(int zOffset)
         {
-            // Every call returns 0 whatever zOffset is, so any signed 8-bit input read through
-            // this driver is 0 in each task cycle, and task code cannot tell it from a real zero
-            // on the bus.
-            sbyte ret_sbyte = 0;
+            sbyte ret_sbyte = (sbyte)m_IBuf[zOffset];
 
             return ret_sbyte;
         }
@@ -102,9 +106,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public short ReadInt16(int zOffset)
         {
-            // Returns 0 for any zOffset, so a 16-bit input reads as 0 even where its two bytes
-            // would sit in the image.
-            short ret_int16 = 0;
+            short ret_int16 = System.BitConverter.ToInt16(m_IBuf, zOffset);
 
             return ret_int16;
         }
@@ -115,9 +117,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public int ReadInt32(int zOffset)
         {
-            // Returns 0 for any zOffset, including one near the end of the image where four bytes
-            // would not fit, so an out-of-range offset raises no error here.
-            int ret_int32 = 0;
+            int ret_int32 = System.BitConverter.ToInt32(m_IBuf, zOffset);
 
 
             return ret_int32;
@@ -131,9 +131,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public byte ReadByte(int zOffset)
         {
-            // The same zero comes back for every offset, so an 8-bit unsigned input shows all bits
-            // cleared.
-            byte ret_byte = 0;
+            byte ret_byte = m_IBuf[zOffset];
 
             return ret_byte;
         }
@@ -144,8 +142,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public ushort ReadUInt16(int zOffset)
         {
-            // Returns 0 for any zOffset, so a 16-bit unsigned input has all bits cleared.
-            ushort ret_word = 0;
+            ushort ret_word = System.BitConverter.ToUInt16(m_IBuf, zOffset);
 
             return ret_word;
         }
@@ -156,9 +153,7 @@ namespace Eclr.Pcos
         /// <returns>Value of variable from input image</returns>
         public uint ReadUInt32(int zOffset)
         {
-            // Returns 0 for any zOffset, so a 32-bit unsigned input has all bits cleared and any
-            // status bits packed into it read as off.
-            uint ret_dword = 0;
+            uint ret_dword = System.BitConverter.ToUInt32(m_IBuf, zOffset);
 
             return ret_dword;
         }
@@ -168,7 +163,7 @@ namespace Eclr.Pcos
         /// </summary>
         public unsafe void ReadByteBuffer(int nOffset, byte* pBuffer, int nCount)
         {
-
+            System.Runtime.InteropServices.Marshal.Copy(m_IBuf, nOffset, (System.IntPtr)pBuffer, nCount);
         }
 
 
@@ -205,7 +200,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void BeginWriteGroup(int zIndex)
         {
-
+            m_OBuf = m_OBufs[zIndex];
         }
 
 
@@ -214,7 +209,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteSByte(int zOffset, sbyte zValue)
         {
-
+            m_OBuf[zOffset] = (byte)zValue;
         }
 
         /// <summary>
@@ -222,7 +217,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteInt16(int zOffset, short zValue)
         {
-
+            System.BitConverter.GetBytes(zValue).CopyTo(m_OBuf, zOffset);
         }
 
         /// <summary>
@@ -230,7 +225,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteInt32(int zOffset, int zValue)
         {
-
+            System.BitConverter.GetBytes(zValue).CopyTo(m_OBuf, zOffset);
         }
 
 
@@ -240,7 +235,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteByte(int zOffset, byte zValue)
         {
-
+            m_OBuf[zOffset] = zValue;
         }
 
         /// <summary>
@@ -248,7 +243,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteUInt16(int zOffset, ushort zValue)
         {
-
+            System.BitConverter.GetBytes(zValue).CopyTo(m_OBuf, zOffset);
         }
 
         /// <summary>
@@ -256,7 +251,7 @@ namespace Eclr.Pcos
         /// </summary>
         public void WriteUInt32(int zOffset, uint zValue)
         {
-
+            System.BitConverter.GetBytes(zValue).CopyTo(m_OBuf, zOffset);
         }
 
         /// <summary>
@@ -264,6 +259,7 @@ namespace Eclr.Pcos
         /// </summary>
         public unsafe void WriteByteBuffer(int nOffset, byte* pBuffer, int nCount)
         {
+            System.Runtime.InteropServices.Marshal.Copy((System.IntPtr)pBuffer, m_OBuf, nOffset, nCount);
         }
 
 
@@ -281,7 +277,8 @@ namespace Eclr.Pcos
         /// </summary>
         public void EndWriteAll()
         {
-
+            for (int i = 0; i < m_OBufs.Length; i++)
+                Profinet.Engine.WriteOutput(i, m_OBufs[i]);
         }
     }
 }
